@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class uni : MonoBehaviour {
+
+	public int player;
+	public int life;
+}
