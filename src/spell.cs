@@ -15,7 +15,7 @@ public class spell : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Overrides the inspector value, so every spell moves at 14.
-		speed=14+0;
+		speed=14;
 		Map=Camera.main.gameObject.GetComponent<map>();
 		startTime=Time.time;
 	}
@@ -75,7 +75,7 @@ public class spell : MonoBehaviour {
 		{
 			map.player p = Map.whonotplay(player);
 			// Frees slot pos on the opposing player's side.
-			p.unit[pos]=(uni)null;
+			p.unit[pos]=null;
 			p.nunit++;
 			Destroy(target.gameObject);
 		}
