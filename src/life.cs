@@ -56,9 +56,9 @@ public class life : MonoBehaviour {
 					float z=Random.Range(minz,maxz);
 				// Each gem is placed at a random point in the BoxCollider's world bounds.
 				GameObject a=Instantiate(gem[Random.Range(0,gem.Length)],new Vector3(x,y,z),Quaternion.identity)as GameObject;
-				// The int overload of Random.Range excludes its upper bound, so aa is always 1.
-				int aa=Random.Range(1,2);
-			a.transform.localScale=new Vector3(aa,aa,aa);
+				// The int overload of Random.Range excludes its upper bound, so scale is always 1.
+				int scale=Random.Range(1,2);
+			a.transform.localScale=new Vector3(scale,scale,scale);
 			a.transform.eulerAngles=new Vector3(270,0,0);
 			unit.Add (a);
 				}
