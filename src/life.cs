@@ -39,7 +39,7 @@ public class life : MonoBehaviour {
 			// otherwise the loop adds count new gems on top of any already in unit.
 			if(count>unit.Count&&unit.Count!=0) {
 				int a= Random.Range(0,unit.Count);
-				Destroy (unit[a].gameObject);
+				Destroy (unit[a]);
 				unit.RemoveAt(a);
 			}
 			else {

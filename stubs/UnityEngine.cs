@@ -19,7 +19,6 @@ namespace UnityEngine {
 		internal List<Component> components = new();
 		internal float dieAt = float.MaxValue;
 		public GameObject() => scene.Add(this);
-		public GameObject gameObject => this;
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public T AddComponent<T>() where T : Component, new() => (T)Add(new T());
 		internal Component Add(Component c) {
